@@ -1,7 +1,8 @@
 using System;
+using Menu.Remix.MixedUI;
 using Plugin = Remix_Menu_Template_examples_by_Belvolor_Belvelin.Remix_Menu_Template_examples_by_Belvolor_Belvelin;
 
-// The start: plays the game's part. BepInEx enables the plugin, the game inits its mods, and the saved settings are printed.
+// The start, in the game's part: BepInEx enables the plugin, the game inits its mods, the Remix menu opens the page.
 class Program
 {
 	static void Main(string[] args)
@@ -12,6 +13,15 @@ class Program
 		foreach (var setting in menu.config.configurables)
 		{
 			Console.WriteLine(setting.Key + " = " + setting.Value);
+		}
+		menu.Initialize();
+		for (int frame = args.Length > 0 ? int.Parse(args[0]) : 40; frame > 0; frame--)
+		{
+			menu.Update();
+		}
+		foreach (FSprite sprite in ((OpContainer)menu.Tabs[0].items[0]).container.children)
+		{
+			Console.WriteLine(sprite.element + " at (" + sprite.x + ", " + sprite.y + "), rotation " + sprite.rotation);
 		}
 	}
 }

@@ -12,6 +12,7 @@ using Color = UnityEngine.Color;
 using MoreSlugcats;
 using Menu;
 using Menu.Remix;
+using Menu.Remix.MixedUI;
 using Mono.Cecil.Cil;
 using Mono.Cecil;
 
@@ -82,6 +83,24 @@ namespace Remix_Menu_Template_examples_by_Belvolor_Belvelin
 		FSprite BelvolorBlush;
 		FSprite sprite1 = new FSprite("Futile_White", true);
 		FSprite sprite2 = new FSprite("Futile_White", true);
+
+		public override void Initialize()
+		{
+			base.Initialize();
+			OpContainer page = new OpContainer(new Vector2(0f, 0f));
+			this.Tabs = new OpTab[] { new OpTab(this, "Examples") };
+			this.Tabs[0].AddItems(page);
+			this.BelvolorBlush = new FSprite("atlases/Belvolor_Belvelin/BelvolorBlush_112", true);
+			this.sprite1.x = 200f;
+			this.sprite1.y = 400f;
+			this.sprite2.x = 400f;
+			this.sprite2.y = 400f;
+			this.BelvolorBlush.x = 300f;
+			this.BelvolorBlush.y = 200f;
+			page.container.AddChild(this.sprite1);
+			page.container.AddChild(this.sprite2);
+			page.container.AddChild(this.BelvolorBlush);
+		}
 
         public override void Update()
         {
