@@ -16,7 +16,7 @@ namespace Remix_Menu_Template_examples_by_Belvolor_Belvelin
         
         public void RainWorld_OnModsInit(On.RainWorld.orig_OnModsInit orig, RainWorld self)
         {
-            orig.Invoke(self);
+            orig(self);
             if (initialized)
             {
                 return;
